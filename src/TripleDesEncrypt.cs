@@ -1,0 +1,74 @@
+namespace PrintSystem
+{
+    using System;
+    using System.Data;
+    using System.IO;
+    using System.Security.Cryptography;
+    using System.Text;
+
+    public class TripleDesEncrypt
+    {
+        private string sIV = "qcDY6X+aPLw=";
+        private string sKey = "TRIPLE_DES_KEY_BASE64_PLACEHOLDER";
+        private SymmetricAlgorithm mCSP = new TripleDESCryptoServiceProvider();
+        public TripleDesEncrypt()
+        {
+        }
+
+        public string DecryptString(string Value)
+        {
+            this.mCSP.Key = Convert.FromBase64String(this.sKey);
+            this.mCSP.IV = Convert.FromBase64String(this.sIV);
+            this.mCSP.Mode = CipherMode.ECB;
+            this.mCSP.Padding = PaddingMode.PKCS7;
+            ICryptoTransform transform = this.mCSP.CreateDecryptor(this.mCSP.Key, this.mCSP.IV);
+            byte[] buffer = Convert.FromBase64String(Value);
+            MemoryStream stream = new MemoryStream();
+            CryptoStream stream2 = new CryptoStream(stream, transform, CryptoStreamMode.Write);
+            stream2.Write(buffer, 0, buffer.Length);
+            stream2.FlushFinalBlock();
+            stream2.Close();
+            return Encoding.UTF8.GetString(stream.ToArray());
+        }
+
+        public string EncryptString(string Value)
+        {
+            this.mCSP.Key = Convert.FromBase64String(this.sKey);
+            this.mCSP.IV = Convert.FromBase64String(this.sIV);
+            this.mCSP.Mode = CipherMode.ECB;
+            this.mCSP.Padding = PaddingMode.PKCS7;
+            ICryptoTransform transform = this.mCSP.CreateEncryptor(this.mCSP.Key, this.mCSP.IV);
+            byte[] bytes = Encoding.UTF8.GetBytes(Value);
+            MemoryStream stream = new MemoryStream();
+            CryptoStream stream2 = new CryptoStream(stream, transform, CryptoStreamMode.Write);
+            stream2.Write(bytes, 0, bytes.Length);
+            stream2.FlushFinalBlock();
+            stream2.Close();
+            return Convert.ToBase64String(stream.ToArray());
+        }
+
+        public string IV
+        {
+            get
+            {
+                return this.sIV;
+            }
+            set
+            {
+                this.sIV = value;
+            }
+        }
+
+        public string Key
+        {
+            get
+            {
+                return this.sKey;
+            }
+            set
+            {
+                this.sKey = value;
+            }
+        }
+    }
+}
