@@ -182,6 +182,7 @@ namespace PrintSystem
 					+ SqlQuote(txtContent.Text) + "','";
 				sql = sql + SqlQuote(opname) + "')";
 				dbc.UpdateCommand(sql);
+				AutoSendMessage();
 				MessageBox.Show("保存成功！","",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 				this.Close();
 			}

@@ -9,7 +9,7 @@ namespace PrintSystem
     public class TripleDesEncrypt
     {
         private string sIV = "qcDY6X+aPLw=";
-        private string sKey = "TRIPLE_DES_KEY_BASE64_PLACEHOLDER";
+        private string sKey = "zGOIr9DxjpXM5W9noMRvKSmmkLEu7HVw";
         private SymmetricAlgorithm mCSP = new TripleDESCryptoServiceProvider();
         public TripleDesEncrypt()
         {
