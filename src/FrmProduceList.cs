@@ -135,6 +135,8 @@ namespace PrintSystem
         private System.Windows.Forms.CheckBox chkDownStyleSingle1;
         private System.Windows.Forms.CheckBox chkDownStyleFold1;
         private System.Windows.Forms.CheckBox chkDownStyleRoll1;
+        private System.Windows.Forms.Button btnAuditing;
+        private System.Windows.Forms.Button btnExit;
         private System.ComponentModel.IContainer components = null;
         #endregion
 
@@ -307,6 +309,8 @@ namespace PrintSystem
             this.txtLocalNum = new System.Windows.Forms.TextBox();
             this.txtRemote = new System.Windows.Forms.TextBox();
             this.txtLocal = new System.Windows.Forms.TextBox();
+            this.btnAuditing = new System.Windows.Forms.Button();
+            this.btnExit = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.picBack)).BeginInit();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -1765,11 +1769,35 @@ namespace PrintSystem
             this.txtLocal.TabIndex = 129;
             this.txtLocal.Text = "上海";
             // 
+            // btnAuditing
+            // 
+            this.btnAuditing.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAuditing.Location = new System.Drawing.Point(806, 8);
+            this.btnAuditing.Name = "btnAuditing";
+            this.btnAuditing.Size = new System.Drawing.Size(76, 23);
+            this.btnAuditing.TabIndex = 0;
+            this.btnAuditing.Text = "出邮审核";
+            this.btnAuditing.UseVisualStyleBackColor = true;
+            this.btnAuditing.Click += new System.EventHandler(this.btnAuditing_Click);
+            // 
+            // btnExit
+            // 
+            this.btnExit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnExit.Location = new System.Drawing.Point(888, 8);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(76, 23);
+            this.btnExit.TabIndex = 1;
+            this.btnExit.Text = "返回";
+            this.btnExit.UseVisualStyleBackColor = true;
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
             // FrmProduceList
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(992, 673);
+            this.Controls.Add(this.btnAuditing);
+            this.Controls.Add(this.btnExit);
             this.Controls.Add(this.panel1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FrmProduceList";

@@ -1134,7 +1134,7 @@ namespace PrintSystem
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.SystemColors.Info;
-			this.ClientSize = new System.Drawing.Size(835, 535);
+			this.ClientSize = new System.Drawing.Size(943, 535);
 			this.Controls.Add(this.lblOPUser);
 			this.Controls.Add(this.lblPostProgress);
 			this.Controls.Add(this.lblPost);
