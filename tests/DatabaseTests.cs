@@ -27,6 +27,18 @@ namespace Tests
         }
 
         [Fact]
+        public void DBclass_true_opens_the_ErpServer_catalog()
+        {
+            DBclass dbc = null;
+
+            Assert.Empty(Ui.Run(() => dbc = new DBclass(true)));
+
+            Assert.Equal(ConnectionState.Open, dbc.SqlCon.State);
+            Assert.Equal("ErpServer", dbc.SqlCon.Database);
+            Assert.Equal("0001", dbc.GetLoginGH());
+        }
+
+        [Fact]
         public void DBclass_UpdateDataSet_writes_an_edited_row_back()
         {
             Db.Exec("delete from PERSON where GH='9001'");

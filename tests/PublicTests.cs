@@ -96,6 +96,28 @@ namespace Tests
         }
 
         [Fact]
+        public void Exports2Excel_writes_the_grid_table_headers_then_rows()
+        {
+            File.Delete("excel-sheet.tsv");
+            DataTable table = new DataTable();
+            table.Columns.Add("客户名称");
+            table.Columns.Add("数量", typeof(int));
+            table.Columns.Add("备注");
+            table.Rows.Add("上海电信", 3000, "加急");
+            table.Rows.Add("北京移动", 12, "");
+            DataGrid grid = new DataGrid();
+            grid.DataSource = table;
+
+            Assert.Empty(Ui.Run(() => cPublic.Exports2Excel(grid)));
+
+            List<string[]> sheet = Ui.ExcelSheet();
+            Assert.Equal(3, sheet.Count);
+            Assert.Equal(new[] { "客户名称", "数量", "备注" }, sheet[0]);
+            Assert.Equal(new[] { "上海电信", "3000", "加急" }, sheet[1]);
+            Assert.Equal(new[] { "北京移动", "12", "" }, sheet[2]);
+        }
+
+        [Fact]
         public void ExportToExcel_ListView_writes_column_texts_then_items()
         {
             File.Delete("excel-sheet.tsv");

@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # Builds the program, its tests and the SQL Server stand-in; makes the database anew from
-# src/schema.sql and src/sample.sql; starts the stand-in; runs the tests under Mono in a virtual
-# display from the test output folder (DBclass reads DBConfig.xml and temp.xml beside the program);
-# then ends the stand-in.
+# src/schema.sql and src/sample.sql, and the empty ErpServer catalog that DBclass(true) opens;
+# starts the stand-in; runs the tests under Mono in a virtual display from the test output folder
+# (DBclass reads DBConfig.xml and temp.xml beside the program); then ends the stand-in.
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 dotnet build "$root/stubs/SqlServer/SqlServer.csproj" -nologo -v q
@@ -10,6 +10,7 @@ dotnet build "$root/tests/Tests.csproj" -nologo -v q
 
 server="$root/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll"
 dotnet "$server" create PrintSystem "$root/src/schema.sql" "$root/src/sample.sql"
+dotnet "$server" create ErpServer
 log=$(mktemp)
 dotnet "$server" >"$log" 2>&1 &
 pid=$!
