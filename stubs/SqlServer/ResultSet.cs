@@ -59,7 +59,7 @@ namespace SqlServerStandIn
                     case Kind.BigInt: t.Bytes(0x26, 0x08); break;
                     case Kind.Float: t.Bytes(0x6D, 0x08); break;
                     case Kind.Binary: t.Byte(0xA5).UShort(max[i] ? 0xFFFF : 8000); break;
-                    default: t.Byte(0xE7).UShort(max[i] ? 0xFFFF : 8000).Bytes(0x09, 0x04, 0xD0, 0x00, 0x34); break;
+                    default: t.Byte(0xE7).UShort(max[i] ? 0xFFFF : 8000).Bytes(TdsSession.Collation); break;
                 }
                 t.BVarChar(reader.GetName(i));
             }
