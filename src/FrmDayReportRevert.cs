@@ -243,9 +243,7 @@ namespace PrintSystem
 		{
 			CIME.SetIme(this);
 			XmlDocument doc=new XmlDocument();
-			// "temp.xml" is a relative path, so it is resolved against the current working
-			// directory.
-			doc.Load("temp.xml");
+			doc.Load(System.IO.Path.Combine(Application.StartupPath,"temp.xml"));
 			XmlNode node=doc.SelectSingleNode("Temp/Login/Name");
 			// opname is filled only here, so the replying user stays "" if a reply is saved before
 			// Load has run.

@@ -139,7 +139,7 @@ namespace PrintSystem
 		private void FrmMend_Load(object sender, System.EventArgs e)
 		{
 			XmlDocument xmldoc=new XmlDocument(); 
-			xmldoc.Load("temp.xml"); 
+			xmldoc.Load(System.IO.Path.Combine(Application.StartupPath,"temp.xml")); 
 			XmlNode xn=xmldoc.SelectSingleNode("Temp/Login/Name");   
 			opname=xn.InnerText.Trim(); 
 			ListMend();

@@ -72,7 +72,7 @@ namespace PrintSystem
                         MessageBox.Show("新密码与验证密码不一致！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         this.ClearInput();
                     }
-                    else if (this.txtNewPWD.Text == this.txtOldPWD.Text)
+                    else if (this.txtNewPWD.Text.Trim() == this.txtOldPWD.Text.Trim())
                     {
                         MessageBox.Show("新密码不能与原密码相同！请变更", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         this.ClearInput();

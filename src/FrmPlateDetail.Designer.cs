@@ -178,6 +178,9 @@ namespace PrintSystem
 			PrintLine	(pixelLeft+30+670, pixelTop+660-PrintRowLen/2, pixelLeft+30+670, pixelTop+720-PrintRowLen/2, PrintPen1, e);
 			PrintLine	(pixelLeft+30+670, pixelTop+750-PrintRowLen/2, pixelLeft+30+670, pixelTop+810-PrintRowLen/2, PrintPen1, e);
 			PrintLine	(pixelLeft+30+670, pixelTop+840-PrintRowLen/2, pixelLeft+30+670, pixelTop+1050-PrintRowLen/2, PrintPen1, e);
+
+			foreach(IDisposable gdi in new IDisposable[]{PrintFont1,PrintFont2,PrintFont3,PrintFont4,PrintFont5,PrintFont6,PrintFont7,PrintFont8,PrintPen1,PrintPen2})
+				gdi.Dispose();
 		}
 
 		/// <summary>
@@ -297,7 +300,6 @@ namespace PrintSystem
 		private void picProtocol_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			PrintProtocol(PlateTable,e.Graphics);
-			picProtocol.Invalidate();
 		}
 
 		private void FrmProtoclDetail_Resize(object sender, System.EventArgs e)

@@ -1266,9 +1266,7 @@ namespace PrintSystem
 				}
 				else if(dt.Rows[i]["DPCFLAG"].ToString()== "2")
 				{
-					// For the data tile, "2" disables the label instead of graying it, so it keeps
-					// its red colour but draws its text dimmed.
-					lblDPCFlag.Enabled=false;
+					lblDPCFlag.BackColor=Color.DarkGray;
 				}
 				// The production tile has no "2" state; any value other than "1" leaves it at its
 				// designer red.
@@ -1620,7 +1618,7 @@ namespace PrintSystem
 		{
 			Display(sqllist);
 			XmlDocument xmldoc=new XmlDocument(); 
-			xmldoc.Load("temp.xml"); 
+			xmldoc.Load(System.IO.Path.Combine(Application.StartupPath,"temp.xml")); 
 			XmlNode xn=xmldoc.SelectSingleNode("Temp/Login/Name");   
 			opname=xn.InnerText.Trim(); 
 		}

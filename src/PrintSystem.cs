@@ -67,9 +67,8 @@ namespace PrintSystem
         {
             CIME.SetIme(this);
             XmlDocument xndoc = new XmlDocument();
-            // This relative path resolves against the current working directory, while DBclass
-            // builds its temp.xml path from the startup folder.
-            xndoc.Load("temp.xml");
+            // temp.xml is read from the startup folder, as DBclass reads it.
+            xndoc.Load(System.IO.Path.Combine(Application.StartupPath, "temp.xml"));
             XmlNode root = xndoc.SelectSingleNode("Temp/Login/Name");
             // opname stays empty until Load has run, and saving stores whatever it holds.
             opname = root.InnerText.Trim();
@@ -402,9 +401,10 @@ namespace PrintSystem
             }
             catch (System.Exception err)
             {
-                // Errors are shown and swallowed, so the named table may be missing from the
-                // DataSet afterwards.
+                // Errors are shown and swallowed; the named table is then left empty, so callers
+                // still find it in the DataSet.
                 MessageBox.Show(err.Message.ToString(), mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (!myds.Tables.Contains(strtablename)) myds.Tables.Add(strtablename);
             }
         }
         /// <summary>
@@ -430,6 +430,7 @@ namespace PrintSystem
             catch (System.Exception err)
             {
                 MessageBox.Show(err.Message.ToString(), mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (!myds.Tables.Contains(strtablename)) myds.Tables.Add(strtablename);
             }
         }
         /// <summary>

@@ -137,6 +137,8 @@ namespace PrintSystem
             g.DrawPath(DrawPen, myPath);
             SolidBrush myBrush = new SolidBrush(color);
             g.FillPath(myBrush, myPath);            
+            myBrush.Dispose();
+            myPath.Dispose();
         }
 
         public static void WriteLog(string GH, string code, string lev, DBclass dbc)
@@ -256,17 +258,8 @@ namespace PrintSystem
                 int rowIndex = 1;//列子ID  index=1 开始，将列名加入
                 int colIndex = 0;
 
-                // Creates an empty file if it does not exist, because Workbooks.Add is given this
-                // path as the template for the new book.
-                string fName = @"c:\newExcel.xls";
-                if (!File.Exists(fName))
-                {
-                    FileStream fs = File.Create(fName);
-                    fs.Close();
-                }
-
                 myBooks = myApp.Workbooks;
-                myBook = myBooks.Add(fName);
+                myBook = myBooks.Add(missing);
 
                 mySheets = myBook.Worksheets;
                 mySheet = (Excel.Worksheet)mySheets.get_Item(1);
@@ -280,7 +273,7 @@ namespace PrintSystem
                     myApp.Cells[1, colIndex] = c.ColumnName;
                 }
 
-                foreach (DataRow row in dt.Rows)//将dataset数据加入
+                foreach (DataRowView row in dt.DefaultView)//将dataset数据加入
                 {
                     // Row 1 holds the headers, so data starts at Excel row 2.
                     rowIndex++;
@@ -329,9 +322,9 @@ namespace PrintSystem
                     {
                         dataView = ((DataTable)Dtg.DataSource).DefaultView;
                     }
-                    // Counts and cells come from dataView.Table, so every table row is exported in
-                    // table order, including rows the view's filter hides.
-                    int rowNum = dataView.Table.Rows.Count;
+                    // Counts and cells come from the view, so only the rows it shows are exported,
+                    // in its sort order.
+                    int rowNum = dataView.Count;
                     int i, j;
                     int colNum = dataView.Table.Columns.Count;
 
@@ -344,7 +337,7 @@ namespace PrintSystem
                     {
                         for (j = 0; j < colNum; j++)
                         {
-                            excelData[i, j] = dataView.Table.Rows[i][j].ToString();
+                            excelData[i, j] = dataView[i][j].ToString();
                         }
                     }
                     //添加活动表
@@ -359,7 +352,7 @@ namespace PrintSystem
                     //填充数据
                     xlapp.get_Range("A2", oMissiong).get_Resize(rowNum, colNum).Value2 = excelData;
                     //添加线条
-                    xlapp.get_Range("A1", oMissiong).get_Resize(rowNum + 1, colNum + 1).Borders.LineStyle = 1;
+                    xlapp.get_Range("A1", oMissiong).get_Resize(rowNum + 1, colNum).Borders.LineStyle = 1;
 
                     xlapp = null;
                     GC.Collect();
@@ -399,7 +392,7 @@ namespace PrintSystem
                     {
                         dataView = ((DataTable)Dtg.DataSource).DefaultView;
                     }
-                    int rowNum = dataView.Table.Rows.Count;
+                    int rowNum = dataView.Count;
                     int i, j;
                     int colNum = dataView.Table.Columns.Count;
 
@@ -410,7 +403,7 @@ namespace PrintSystem
                     {
                         for (j = 0; j < colNum; j++)
                         {
-                            excelData[i, j] = dataView.Table.Rows[i][j].ToString();
+                            excelData[i, j] = dataView[i][j].ToString();
                         }
                     }
                     //添加活动表
@@ -424,7 +417,7 @@ namespace PrintSystem
                     //填充数据
                     xlapp.get_Range("A2", oMissiong).get_Resize(rowNum, colNum).Value2 = excelData;
                     //添加线条
-                    xlapp.get_Range("A1", oMissiong).get_Resize(rowNum + 1, colNum + 1).Borders.LineStyle = 1;
+                    xlapp.get_Range("A1", oMissiong).get_Resize(rowNum + 1, colNum).Borders.LineStyle = 1;
 
                     xlapp = null;
                     GC.Collect();
@@ -467,7 +460,7 @@ namespace PrintSystem
                         for (j = 0; j < colNum; j++)
                         {
                             // With 3 items and 4 columns the data fills A2:D4 below the headers in
-                            // A1:D1, and the border range A1 resized to 4 by 5 is A1:E4.
+                            // A1:D1, and the border range A1 resized to 4 by 4 is A1:D4.
                             excelData[i, j] = lv.Items[i].SubItems[j].Text;
                         }
                     }
@@ -481,7 +474,7 @@ namespace PrintSystem
                     //填充数据
                     xlapp.get_Range("A2", oMissiong).get_Resize(rowNum, colNum).Value2 = excelData;
                     //添加线条
-                    xlapp.get_Range("A1", oMissiong).get_Resize(rowNum + 1, colNum + 1).Borders.LineStyle = 1;
+                    xlapp.get_Range("A1", oMissiong).get_Resize(rowNum + 1, colNum).Borders.LineStyle = 1;
                     xlapp.Visible = true;
                     xlapp = null;
                     GC.Collect();
@@ -536,7 +529,7 @@ namespace PrintSystem
                     //填充数据
                     xlapp.get_Range("A2", oMissiong).get_Resize(rowNum, colNum).Value2 = excelData;
                     //添加线条
-                    xlapp.get_Range("A1", oMissiong).get_Resize(rowNum + 1, colNum + 1).Borders.LineStyle = 1;
+                    xlapp.get_Range("A1", oMissiong).get_Resize(rowNum + 1, colNum).Borders.LineStyle = 1;
                     xlapp.Visible = true;
                     xlapp = null;
                     GC.Collect();

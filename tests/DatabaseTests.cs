@@ -61,7 +61,7 @@ namespace Tests
             SqlDataReader reader = null;
 
             Assert.Contains("no such table: NoSuchTable", Assert.Single(Ui.Run(() => dbc.FillDataSet("select * from NoSuchTable", ds, "t"))));
-            Assert.Null(ds.Tables["t"]);
+            Assert.Empty(ds.Tables["t"].Rows);
             Assert.Contains("syntax error", Assert.Single(Ui.Run(() => reader = dbc.ReadData("selec 1"))));
             Assert.Null(reader);
             SqlException error = Assert.Throws<SqlException>(() => dbc.UpdateCommand("update NoSuchTable set A=1"));

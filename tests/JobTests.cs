@@ -173,6 +173,20 @@ namespace Tests
         {
             Assert.Equal(0, InkInCodeNeedBand("按样稿制版。"));
             Assert.True(InkInCodeNeedBand(new string('版', 120)) > 200);
+
+            // Shown, the sheet paints and then rests until something uncovers it.
+            Form f = (Form)Ui.Call(Type.GetType("PrintSystem.Program, PrintSystem"), "OpenForm", new object[] { new[] { "plate", "P9301" } });
+            int paints = 0;
+            // Hiding the form ends a paint that asks for the next one, which DoEvents would follow forever.
+            Ui.Field<PictureBox>(f, "picProtocol").Paint += delegate { if (++paints > 5) f.Hide(); };
+            Ui.Show(f);
+            for (int i = 0; i < 50; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(paints <= 2, paints + " paints");
+            f.Close();
         }
 
         [Fact]

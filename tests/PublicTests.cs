@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using PrintSystem;
 using Xunit;
@@ -115,6 +116,42 @@ namespace Tests
             Assert.Equal(new[] { "客户名称", "数量", "备注" }, sheet[0]);
             Assert.Equal(new[] { "上海电信", "3000", "加急" }, sheet[1]);
             Assert.Equal(new[] { "北京移动", "12", "" }, sheet[2]);
+            // The book is a new one, with no file in the drive root as its template.
+            Assert.False(File.Exists(@"c:\newExcel.xls"));
+        }
+
+        [Fact]
+        public void Grid_exports_write_the_rows_their_view_shows_in_its_order()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("客户名称");
+            table.Columns.Add("数量", typeof(int));
+            table.Rows.Add("上海电信", 3000);
+            table.Rows.Add("北京移动", 12);
+            table.Rows.Add("广州联通", 500);
+            DataView view = new DataView(table, "数量 > 100", "数量", DataViewRowState.CurrentRows);
+            DataGrid grid = new DataGrid { DataSource = view, Dock = DockStyle.Top };
+            DataGridView gridView = new DataGridView { DataSource = view, Dock = DockStyle.Bottom };
+            Form form = new Form();
+            form.Controls.Add(grid);
+            form.Controls.Add(gridView);
+            Ui.Show(form);
+            string[][] shown = { new[] { "客户名称", "数量" }, new[] { "广州联通", "500" }, new[] { "上海电信", "3000" } };
+
+            File.Delete("excel-sheet.tsv");
+            Assert.Empty(Ui.Run(() => cPublic.ExportToExcel(grid)));
+            Assert.Equal(shown, Ui.ExcelSheet());
+            File.Delete("excel-sheet.tsv");
+            Assert.Empty(Ui.Run(() => cPublic.ExportToExcel(gridView)));
+            Assert.Equal(shown, Ui.ExcelSheet());
+
+            // A grid on the table shows the table's sorted default view.
+            table.DefaultView.Sort = "数量 desc";
+            grid.DataSource = table;
+            File.Delete("excel-sheet.tsv");
+            Assert.Empty(Ui.Run(() => cPublic.Exports2Excel(grid)));
+            Assert.Equal(new[] { "上海电信", "广州联通", "北京移动" }, Ui.ExcelSheet().Skip(1).Select(r => r[0]));
+            form.Close();
         }
 
         [Fact]

@@ -69,6 +69,12 @@ namespace Tests
             Label post = Control<Label>(f, "lblPostProgress");
             Assert.True(post.Right <= f.ClientSize.Width);
             f.Close();
+
+            // A data stage that the order doesn't use is gray, as the legend's 无该流程.
+            Order(9402, ",DPCFlag", ",'2'");
+            f = OpenState(9402);
+            Assert.Equal(Color.DarkGray, Back(f, "lblDPCFlag"));
+            f.Close();
         }
 
         [Fact]
