@@ -59,11 +59,11 @@ namespace PrintSystem
             }
             else
             {
-                string str = this.des.EncryptString(this.txtOldPWD.Text.Trim());
-                string str2 = this.des.EncryptString(this.txtNewPWD.Text.Trim());
-                string selectCommandText = "select GH,PASSWD from PERSON where GH='" + this.txtGH.Text.Trim().Replace("'", "''") + "'";
-                selectCommandText = selectCommandText + "  and PASSWD='" + str.Replace("'", "''") + "'";
-                SqlDataReader reader = this.dbc.ReadData(selectCommandText);
+                string oldPassword = this.des.EncryptString(this.txtOldPWD.Text.Trim());
+                string newPassword = this.des.EncryptString(this.txtNewPWD.Text.Trim());
+                string sql = "select GH,PASSWD from PERSON where GH='" + this.txtGH.Text.Trim().Replace("'", "''") + "'";
+                sql = sql + "  and PASSWD='" + oldPassword.Replace("'", "''") + "'";
+                SqlDataReader reader = this.dbc.ReadData(sql);
                 if (reader.HasRows)
                 {
                     reader.Close();
@@ -79,11 +79,11 @@ namespace PrintSystem
                     }
                     else
                     {
-                        string str3 = this.dbc.GetDate().Substring(0, 10);
-                        selectCommandText = "update PERSON set PASSWD='" + str2.Replace("'", "''") + "',LastPWDTime='" + str3.Replace("'", "''") + "' where GH='" + this.txtGH.Text.Replace("'", "''") + "'";
+                        string changeDate = this.dbc.GetDate().Substring(0, 10);
+                        sql = "update PERSON set PASSWD='" + newPassword.Replace("'", "''") + "',LastPWDTime='" + changeDate.Replace("'", "''") + "' where GH='" + this.txtGH.Text.Replace("'", "''") + "'";
                         try
                         {
-                            this.dbc.UpdateCommand(selectCommandText);
+                            this.dbc.UpdateCommand(sql);
                             MessageBox.Show("密码修改成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             this.Close();
                         }

@@ -23,12 +23,12 @@ namespace PrintSystem
             this.mCSP.Padding = PaddingMode.PKCS7;
             ICryptoTransform transform = this.mCSP.CreateDecryptor(this.mCSP.Key, this.mCSP.IV);
             byte[] buffer = Convert.FromBase64String(Value);
-            MemoryStream stream = new MemoryStream();
-            CryptoStream stream2 = new CryptoStream(stream, transform, CryptoStreamMode.Write);
-            stream2.Write(buffer, 0, buffer.Length);
-            stream2.FlushFinalBlock();
-            stream2.Close();
-            return Encoding.UTF8.GetString(stream.ToArray());
+            MemoryStream memoryStream = new MemoryStream();
+            CryptoStream cryptoStream = new CryptoStream(memoryStream, transform, CryptoStreamMode.Write);
+            cryptoStream.Write(buffer, 0, buffer.Length);
+            cryptoStream.FlushFinalBlock();
+            cryptoStream.Close();
+            return Encoding.UTF8.GetString(memoryStream.ToArray());
         }
 
         public string EncryptString(string Value)
@@ -39,12 +39,12 @@ namespace PrintSystem
             this.mCSP.Padding = PaddingMode.PKCS7;
             ICryptoTransform transform = this.mCSP.CreateEncryptor(this.mCSP.Key, this.mCSP.IV);
             byte[] bytes = Encoding.UTF8.GetBytes(Value);
-            MemoryStream stream = new MemoryStream();
-            CryptoStream stream2 = new CryptoStream(stream, transform, CryptoStreamMode.Write);
-            stream2.Write(bytes, 0, bytes.Length);
-            stream2.FlushFinalBlock();
-            stream2.Close();
-            return Convert.ToBase64String(stream.ToArray());
+            MemoryStream memoryStream = new MemoryStream();
+            CryptoStream cryptoStream = new CryptoStream(memoryStream, transform, CryptoStreamMode.Write);
+            cryptoStream.Write(bytes, 0, bytes.Length);
+            cryptoStream.FlushFinalBlock();
+            cryptoStream.Close();
+            return Convert.ToBase64String(memoryStream.ToArray());
         }
 
         public string IV
