@@ -1387,17 +1387,17 @@ namespace PrintSystem
                 
                 // SealNum is the divisor and PostNum the numerator of the postage progress. Both
                 // go through Convert.ToInt32, so a DBNull value throws here.
-                int postnum=Convert.ToInt32(dt.Rows[i]["SealNum"]);
-                int num=Convert.ToInt32(dt.Rows[i]["PostNum"]);
+                int sealnum=Convert.ToInt32(dt.Rows[i]["SealNum"]);
+                int postnum=Convert.ToInt32(dt.Rows[i]["PostNum"]);
                 lblPostProgress.Text="";
                 // No percentage is shown when the seal count is zero, to avoid dividing by zero,
                 // or when postage is not used for the order.
-                if (postnum!=0 && dt.Rows[i]["PostFlag"].ToString()!="2")
+                if (sealnum!=0 && dt.Rows[i]["PostFlag"].ToString()!="2")
                 {
                     // Integer arithmetic truncates the result, e.g. 2 of 3 posted gives 100*2/3 =
                     // 66%. The multiply happens first so small ratios do not round to 0, and it
-                    // overflows once num passes about 21 million.
-                    int percent=100*num/postnum;
+                    // overflows once postnum passes about 21 million.
+                    int percent=100*postnum/sealnum;
                     lblPostProgress.Text=percent.ToString() +"%";
                 }
                 
@@ -1413,8 +1413,8 @@ namespace PrintSystem
 
 				// The order number is parsed and shown zero-padded to eight digits, e.g. 1234
 				// shows as "00001234". The audit and export buttons read this padded text back.
-				int num1=Convert.ToInt32(dt.Rows[i]["ListNum"].ToString());
-				lblListNum.Text=num1.ToString("00000000");
+				int listnum=Convert.ToInt32(dt.Rows[i]["ListNum"].ToString());
+				lblListNum.Text=listnum.ToString("00000000");
 				lblProdName.Text=dt.Rows[i]["ProdName"].ToString();
 				lblMakeTime.Text=dt.Rows[i]["maketime"].ToString();
 				lblDeliverTime.Text=dt.Rows[0]["deliverTime"].ToString();
