@@ -17,7 +17,7 @@ namespace PrintSystem
 
         /// <summary>
         /// Filters a KeyPress for a numeric text box. A rejected key is marked by setting KeyAscII
-        /// to 0, and line 74 then sets Handled so the key never reaches the box. isInt true allows
+        /// to 0, and the last check then sets Handled so the key never reaches the box. isInt true allows
         /// only digits; false also allows one decimal point.
         /// </summary>
         public static void NumTest(KeyPressEventArgs e, TextBox box, Boolean isInt)
@@ -25,7 +25,7 @@ namespace PrintSystem
             int KeyAscII = e.KeyChar;
 
             // Enter (13) skips every check, so a form's Enter handling still gets the key.
-            if ((short)KeyAscII == 13)
+            if (KeyAscII == 13)
             {
                 ;
             }
@@ -36,7 +36,7 @@ namespace PrintSystem
                     // Digits 48-57, backspace (8), escape (27) and '.' (46) pass; anything else is
                     // rejected here. Later checks only look for 46, so a key already zeroed is not
                     // checked again.
-                    if ((!(((short)KeyAscII >= 48) && ((short)KeyAscII <= 57)) && ((short)KeyAscII != 8 && (short)KeyAscII != 27)) && (short)KeyAscII != 46)
+                    if ((!((KeyAscII >= 48) && (KeyAscII <= 57)) && (KeyAscII != 8 && KeyAscII != 27)) && KeyAscII != 46)
                     {
                         MessageBox.Show("必须为数字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         KeyAscII = 0;
@@ -45,14 +45,14 @@ namespace PrintSystem
                     }
                     // The test is on the existing text, not the caret: a '.' is refused only while
                     // the box is empty.
-                    if ((box.Text.Length == 0) && ((short)KeyAscII == 46))
+                    if ((box.Text.Length == 0) && (KeyAscII == 46))
                     {
                         MessageBox.Show("小数点不能在最前！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         KeyAscII = 0;
                         box.Focus();
                         box.SelectionStart = box.Text.Length;
                     }
-                    if ((box.Text.Length != 0) && ((short)KeyAscII == 46))
+                    if ((box.Text.Length != 0) && (KeyAscII == 46))
                     {
                         // A second '.' is refused when the text already holds one anywhere.
                         if (box.Text.IndexOf(".") != -1)
@@ -67,7 +67,7 @@ namespace PrintSystem
                 }
                 else
                 {
-                    if (((((short)KeyAscII >= 48) && ((short)KeyAscII <= 57)) || ((short)KeyAscII == 8)) || ((short)KeyAscII == 27))
+                    if ((((KeyAscII >= 48) && (KeyAscII <= 57)) || (KeyAscII == 8)) || (KeyAscII == 27))
                     {
                         //no action
                     }
@@ -95,7 +95,7 @@ namespace PrintSystem
             int Len = Encoding.Default.GetByteCount(mybox.Text);
             // Backspace, escape, 255 and Enter pass even at the limit, so the user can still
             // delete or leave the box.
-            if (((short)KeyAscI == 8) || ((short)KeyAscI == 27) || ((short)KeyAscI == 255) || ((short)KeyAscI == 13))
+            if ((KeyAscI == 8) || (KeyAscI == 27) || (KeyAscI == 255) || (KeyAscI == 13))
             { 
                 ;
             }
@@ -347,7 +347,7 @@ namespace PrintSystem
                     for (j = 0; j < colNum; j++)
                     {
                         // Excel cells are 1-based, hence j + 1; row 1 takes the headers.
-                        xlapp.Cells[1, j + 1] = dataView.Table.Columns[j].ColumnName.ToString();
+                        xlapp.Cells[1, j + 1] = dataView.Table.Columns[j].ColumnName;
                     }
                     //填充数据
                     xlapp.get_Range("A2", oMissiong).get_Resize(rowNum, colNum).Value2 = excelData;
@@ -412,7 +412,7 @@ namespace PrintSystem
                     //添加标题列
                     for (j = 0; j < colNum; j++)
                     {
-                        xlapp.Cells[1, j + 1] = dataView.Table.Columns[j].ColumnName.ToString();
+                        xlapp.Cells[1, j + 1] = dataView.Table.Columns[j].ColumnName;
                     }
                     //填充数据
                     xlapp.get_Range("A2", oMissiong).get_Resize(rowNum, colNum).Value2 = excelData;
