@@ -146,7 +146,7 @@ namespace PrintSystem
             {
                 mystr = SetStrConn();
             }
-            string fileDir = Application.StartupPath.ToString();
+            string fileDir = Application.StartupPath;
             // Splitting on backslashes and rejoining leaves a trailing separator, so "C:\App"
             // becomes "C:\App\" before the file name is appended.
             string[] strdir = fileDir.Split(new Char[] { '\\' });
@@ -166,14 +166,14 @@ namespace PrintSystem
                 fileDir += "temp.xml";
                 XmlDocument xndoc = new XmlDocument();
                 xndoc.Load(fileDir);
-                XmlElement root = (XmlElement)xndoc.DocumentElement;
+                XmlElement root = xndoc.DocumentElement;
                 XmlNode xntable = root.SelectSingleNode("Login");
                 XmlNode xndataname = xntable.SelectSingleNode("GH");
-                strgh = xndataname.InnerText.ToString();
+                strgh = xndataname.InnerText;
             }
             catch (System.Exception err)
             {
-                MessageBox.Show(err.Message.ToString(), mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(err.Message, mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -181,7 +181,7 @@ namespace PrintSystem
         public string SetStrConn(string DBName)
         {
 
-            string path = System.Windows.Forms.Application.StartupPath.ToString();
+            string path = System.Windows.Forms.Application.StartupPath;
             string[] strps = path.Split(new Char[] { '\\' });
             string mystr = "";
             path = "";
@@ -194,7 +194,7 @@ namespace PrintSystem
             {
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.Load(path);
-                XmlElement root = (XmlElement)xmldoc.DocumentElement;
+                XmlElement root = xmldoc.DocumentElement;
                 XmlNode xmltable = root.SelectSingleNode("Config");
                 XmlNode xmlIP = xmltable.SelectSingleNode("IPAdd");
                 XmlNode xmlDB = xmltable.SelectSingleNode("DataBase");
@@ -204,14 +204,14 @@ namespace PrintSystem
                 // The DBName argument replaces the DataBase node as the catalog. User id and
                 // password are stored encrypted and decrypted here. Connection Timeout is in
                 // seconds, so an unreachable server fails after about 3.
-                mystr = "user id=" + secretKey.DecryptString(Enuserid.InnerText.ToString().ToString()) + ";data source=" + xmlIP.InnerText.ToString() + ";initial catalog=" + DBName + ";password=" + secretKey.DecryptString(Enpassword.InnerText.ToString().ToString()) + ";Connection Timeout=3";
+                mystr = "user id=" + secretKey.DecryptString(Enuserid.InnerText) + ";data source=" + xmlIP.InnerText + ";initial catalog=" + DBName + ";password=" + secretKey.DecryptString(Enpassword.InnerText) + ";Connection Timeout=3";
                 return mystr;
             }
             catch (System.Exception err)
             {
                 // On any failure the error is shown and an empty string is returned, so opening
                 // the connection then fails in the constructor.
-                MessageBox.Show(err.Message.ToString());
+                MessageBox.Show(err.Message);
                 return mystr;
             }
         }
@@ -222,7 +222,7 @@ namespace PrintSystem
         public DBclass()
         {
             string mystr = SetStrConn();
-            string fileDir = Application.StartupPath.ToString();
+            string fileDir = Application.StartupPath;
             string[] strdir = fileDir.Split(new Char[] { '\\' });
             fileDir = "";
             try
@@ -238,14 +238,14 @@ namespace PrintSystem
                 fileDir += "temp.xml";
                 XmlDocument xndoc = new XmlDocument();
                 xndoc.Load(fileDir);
-                XmlElement root = (XmlElement)xndoc.DocumentElement;
+                XmlElement root = xndoc.DocumentElement;
                 XmlNode xntable = root.SelectSingleNode("Login");
                 XmlNode xndataname = xntable.SelectSingleNode("GH");
-                strgh = xndataname.InnerText.ToString();
+                strgh = xndataname.InnerText;
             }
             catch (System.Exception err)
             {
-                MessageBox.Show(err.Message.ToString(), mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(err.Message, mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         /// <summary>
@@ -256,7 +256,7 @@ namespace PrintSystem
         {
             string mystr = SetStrConn();
             mMessage = title;
-            string fileDir = Application.StartupPath.ToString();
+            string fileDir = Application.StartupPath;
             string[] strdir = fileDir.Split(new Char[] { '\\' });
             fileDir = "";
             try
@@ -272,14 +272,14 @@ namespace PrintSystem
                 fileDir += "temp.xml";
                 XmlDocument xndoc = new XmlDocument();
                 xndoc.Load(fileDir);
-                XmlElement root = (XmlElement)xndoc.DocumentElement;
+                XmlElement root = xndoc.DocumentElement;
                 XmlNode xntable = root.SelectSingleNode("Login");
                 XmlNode xndataname = xntable.SelectSingleNode("GH");
-                strgh = xndataname.InnerText.ToString();
+                strgh = xndataname.InnerText;
             }
             catch (System.Exception err)
             {
-                MessageBox.Show(err.Message.ToString(), mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(err.Message, mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         /// <summary>
@@ -290,7 +290,7 @@ namespace PrintSystem
         public DBclass(string conStr, string title)
         {
             mMessage = title;
-            string fileDir = Application.StartupPath.ToString();
+            string fileDir = Application.StartupPath;
             string[] strdir = fileDir.Split(new Char[] { '\\' });
             fileDir = "";
             try
@@ -306,14 +306,14 @@ namespace PrintSystem
                 fileDir += "temp.xml";
                 XmlDocument xndoc = new XmlDocument();
                 xndoc.Load(fileDir);
-                XmlElement root = (XmlElement)xndoc.DocumentElement;
+                XmlElement root = xndoc.DocumentElement;
                 XmlNode xntable = root.SelectSingleNode("Login");
                 XmlNode xndataname = xntable.SelectSingleNode("GH");
-                strgh = xndataname.InnerText.ToString();
+                strgh = xndataname.InnerText;
             }
             catch (System.Exception err)
             {
-                MessageBox.Show(err.Message.ToString(), mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(err.Message, mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         /// <summary>
@@ -328,9 +328,8 @@ namespace PrintSystem
                 // process.
                 myConn.Close();
             }
-            catch (System.Exception err)
+            catch (System.Exception)
             {
-                string strerr = err.Message.ToString();
             }
         }
         /// <summary>
@@ -354,7 +353,7 @@ namespace PrintSystem
         public string SetStrConn()
         {
             //获取路径
-            string path = System.Windows.Forms.Application.StartupPath.ToString();
+            string path = System.Windows.Forms.Application.StartupPath;
             string[] strps = path.Split(new Char[] { '\\' });
             string mystr = "";
             path = "";
@@ -367,7 +366,7 @@ namespace PrintSystem
             {
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.Load(path);
-                XmlElement root = (XmlElement)xmldoc.DocumentElement;
+                XmlElement root = xmldoc.DocumentElement;
                 XmlNode xmltable = root.SelectSingleNode("Config");
                 XmlNode xmlIP = xmltable.SelectSingleNode("IPAdd");
                 XmlNode xmlDB = xmltable.SelectSingleNode("DataBase");
@@ -376,12 +375,12 @@ namespace PrintSystem
                 TripleDesEncrypt secretKey = new TripleDesEncrypt();
                 // The catalog comes from the DataBase node of DBConfig.xml. The timeout is the
                 // same 3 seconds.
-                mystr = "user id=" + secretKey.DecryptString(Enuserid.InnerText.ToString()) + ";data source=" + xmlIP.InnerText.ToString() + ";initial catalog=" + xmlDB.InnerText.ToString() + ";password=" + secretKey.DecryptString(Enpassword.InnerText.ToString()) + ";Connection Timeout=3";
+                mystr = "user id=" + secretKey.DecryptString(Enuserid.InnerText) + ";data source=" + xmlIP.InnerText + ";initial catalog=" + xmlDB.InnerText + ";password=" + secretKey.DecryptString(Enpassword.InnerText) + ";Connection Timeout=3";
                 return mystr;
             }
             catch (System.Exception err)
             {
-                MessageBox.Show(err.Message.ToString());
+                MessageBox.Show(err.Message);
                 return mystr;
             }
         }
@@ -403,7 +402,7 @@ namespace PrintSystem
             {
                 // Errors are shown and swallowed; the named table is then left empty, so callers
                 // still find it in the DataSet.
-                MessageBox.Show(err.Message.ToString(), mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(err.Message, mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 if (!myds.Tables.Contains(strtablename)) myds.Tables.Add(strtablename);
             }
         }
@@ -429,7 +428,7 @@ namespace PrintSystem
             }
             catch (System.Exception err)
             {
-                MessageBox.Show(err.Message.ToString(), mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(err.Message, mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 if (!myds.Tables.Contains(strtablename)) myds.Tables.Add(strtablename);
             }
         }
@@ -456,8 +455,7 @@ namespace PrintSystem
             // The parameters collection is left as it is, so this text must not depend on
             // parameters from another call.
             myCommand.CommandText = strsql;
-            int n = myCommand.ExecuteNonQuery();
-            return n;
+            return myCommand.ExecuteNonQuery();
         }
         /// <summary>
         /// 执行带参数的SQL语句
@@ -478,8 +476,7 @@ namespace PrintSystem
             }
             try
             {
-                int n = myCommand.ExecuteNonQuery();
-                return n;
+                return myCommand.ExecuteNonQuery();
             }
             finally
             {
@@ -505,7 +502,7 @@ namespace PrintSystem
             }
             catch (System.Exception err)
             {
-                MessageBox.Show(err.Message.ToString(), mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(err.Message, mMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
             }
         }
@@ -563,8 +560,7 @@ namespace PrintSystem
             // Style 120 yields the database server's time as "yyyy-mm-dd hh:mi:ss", 19 characters,
             // not the client clock.
             string strsql = "select convert (varchar(20),getdate(),120)";
-            string strdate = (string)GetSingleValue(strsql);
-            return strdate;
+            return (string)GetSingleValue(strsql);
         }
         /// <summary>
         /// 执行SqlCommand返回第一行第一列数据
@@ -576,8 +572,7 @@ namespace PrintSystem
             myCommand.CommandText = strsql;
             // ExecuteScalar returns null when there are no rows and DBNull when the first cell is
             // NULL.
-            object ob = myCommand.ExecuteScalar();
-            return ob;
+            return myCommand.ExecuteScalar();
         }
     }
 }
