@@ -47,8 +47,6 @@ namespace PrintSystem
 			Pen    PrintPen2  = new Pen(Color.Black,1);							//虚线对象
 			PrintPen2.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDotDot;
 			float  PrintRowLen  = PrintFont3.GetHeight();				//行高
-			string sPrintString = "";									//文印内容
-			int    nLastPosition = 0;									//上次截取位置
 
 			//进行页面布局
 			PrintRow(pixelLeft+210,pixelTop+10,"制版质量控制流转单",PrintFont1,e);		//标题
@@ -85,7 +83,6 @@ namespace PrintSystem
 			
 			PrintRow(pixelLeft+30,pixelTop+330,"制版改版要求",PrintFont3,e);			//栏目
 			string str = FormatStr(mytable.Rows[0]["CodeNeed"].ToString(),350);
-			int strbytes = GetStrBytes(str);
 			int msglen = str.Length;
 			string sPrintOut = "";
 			int m_count = 0;	
