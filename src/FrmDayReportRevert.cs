@@ -227,13 +227,13 @@ namespace PrintSystem
 		private int GetID()
 		{
 			string sql = "SELECT max(ID) from MessageList ";
-			object t = dbc.GetSingleValue(sql);
+			object maxID = dbc.GetSingleValue(sql);
 			int id=1;
 			// An empty MessageList yields a result that prints as "", so numbering starts at 1;
 			// otherwise the next ID is the maximum plus one, e.g. 41 gives 42.
-			if (t.ToString() !="")
+			if (maxID.ToString() !="")
 			{
-				id = (int)t;
+				id = (int)maxID;
 				id = id+1;
 			}
 			return id;

@@ -53,8 +53,8 @@ namespace PrintSystem
                 lists[0] = (i + 1).ToString();
                 // LISTNUM must hold digits only. A value such as "1234" is shown as "00001234",
                 // padded to eight digits, and a non-numeric or empty value throws here.
-                int temp = Convert.ToInt32(dt_list.Rows[i]["LISTNUM"].ToString());
-                lists[1] = temp.ToString("00000000");
+                int listNumber = Convert.ToInt32(dt_list.Rows[i]["LISTNUM"].ToString());
+                lists[1] = listNumber.ToString("00000000");
                 lists[2] = dt_list.Rows[i]["Reason"].ToString();
                 lists[3] = dt_list.Rows[i]["OPName"].ToString();
                 lists[4] = dt_list.Rows[i]["OPTime"].ToString();
